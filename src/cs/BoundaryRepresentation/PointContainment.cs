@@ -1,0 +1,12 @@
+namespace Valrolio.Quavirel.BoundaryRepresentation
+{
+    /// <summary>
+    /// PointContainment
+    /// </summary>
+    public enum PointContainment
+    {
+        Inside,
+        Outside,
+        OnBoundary
+    };
+}
